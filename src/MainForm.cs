@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Threading;
 using AldeVia.IO;
 using AldeVia.Web.GWC;
+using Action = AldeVia.Web.GWC.Action;
 namespace VisualCrawler {
     public partial class MainForm : Form {
         public struct Property {
@@ -394,6 +395,8 @@ namespace VisualCrawler {
             runThread.Abort();
             stopButton.Enabled = false;
             runButton.Enabled = true;
+            /* a stop at a breakpoint leaves no thread to resume */
+            runButton.Text = "Run";
             saveButton.Enabled = true;
             loadButton.Enabled = true;
 
@@ -434,6 +437,10 @@ namespace VisualCrawler {
             if (this.workSpace.HtmlReader.Offset < text.Length) {
                 htmlText.SelectionColor = Color.Black;
                 htmlText.SelectedText = text.Substring(this.workSpace.HtmlReader.Offset, text.Length - this.workSpace.HtmlReader.Offset);
+                /* Mono's RichTextBox gives inserted text the colour of the text before it, so the
+                   unread part is selected and coloured again */
+                htmlText.Select(this.workSpace.HtmlReader.Offset, text.Length - this.workSpace.HtmlReader.Offset);
+                htmlText.SelectionColor = Color.Black;
             }
 
         }

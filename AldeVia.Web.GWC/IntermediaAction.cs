@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+
+namespace AldeVia.Web.GWC {
+    /* runs its children in order; the containers derive from it */
+    public class IntermediaAction : Action {
+        private List<Action> childActions = new List<Action>();
+
+        public IntermediaAction(string label) : base(label) {
+        }
+
+        public List<Action> ChildActions {
+            get { return this.childActions; }
+        }
+
+        protected override void Run(WorkSpace workSpace) {
+            /* by index, since the editor may add children while a run is paused */
+            for (int i = 0; i < this.childActions.Count; i++)
+                this.childActions[i].Execute(workSpace);
+        }
+
+        public override void Reset() {
+            foreach (Action action in this.childActions)
+                action.Reset();
+        }
+    }
+}
