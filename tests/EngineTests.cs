@@ -185,10 +185,14 @@ namespace VisualCrawler.Tests {
             Run(workSpace, With(new LoopAction("LoopAction", 3), Save()));
             Assert.AreEqual("a|1|1|1|", Saved());
 
-            Thread thread = new Thread(delegate() { Run(new WorkSpace(), new LoopAction("LoopAction", -1)); });
-            thread.Start();
-            Assert.IsFalse(thread.Join(300));
-            thread.Abort();
+            /* a negative count goes on until something stops the run */
+            ClearFieldsAction clear = new ClearFieldsAction("ClearFieldsAction");
+            int count = 0;
+            clear.Executing += delegate(object sender, ExecutionEventArgs e) {
+                if (++count == 50) throw new OperationCanceledException();
+            };
+            Assert.Throws<OperationCanceledException>(delegate() { Run(With(new LoopAction("LoopAction", -1), clear)); });
+            Assert.AreEqual(50, count);
         }
 
         [Test]
