@@ -17,16 +17,16 @@ namespace AldeVia.Web.GWC {
 
         protected override void Run(WorkSpace workSpace) {
             List<string> links = new List<string>();
-            string link;
-            while ((link = workSpace.HtmlReader.Read(this.boundary.Start, this.boundary.End)) != null)
-                links.Add(link);
+            string value;
+            while ((value = workSpace.HtmlReader.Read(this.boundary.Start, this.boundary.End)) != null)
+                links.Add(value);
 
             string url = workSpace.Url;
             HtmlReader reader = workSpace.HtmlReader;
-            foreach (string l in links) {
+            foreach (string link in links) {
                 /* each link is relative to the page it came from */
                 workSpace.Url = url;
-                workSpace.Navigate(l);
+                workSpace.Navigate(link);
                 base.Run(workSpace);
             }
             workSpace.Url = url;
