@@ -13,7 +13,6 @@ namespace AldeVia.Web.GWC {
         }
 
         protected override void Run(WorkSpace workSpace) {
-            /* by index, since the editor may add children while a run is paused */
             for (int i = 0; i < this.childActions.Count; i++)
                 this.childActions[i].Execute(workSpace);
         }

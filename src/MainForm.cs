@@ -125,16 +125,17 @@ namespace VisualCrawler {
         private void actionTree_AfterSelect(object sender, TreeViewEventArgs e) {
             Action action = (Action)e.Node.Tag;            
 
-            if (actionTree.SelectedNode.Index == 0) moveUpButton.Enabled = false;
+            /* while a run goes on, Stop is on and the tree stays as runButton_Click left it */
+            if (stopButton.Enabled || actionTree.SelectedNode.Index == 0) moveUpButton.Enabled = false;
             else moveUpButton.Enabled = true;
 
-            if (actionTree.SelectedNode.Parent == null || actionTree.SelectedNode.Index == actionTree.SelectedNode.Parent.Nodes.Count - 1) moveDownButton.Enabled = false;
+            if (stopButton.Enabled || actionTree.SelectedNode.Parent == null || actionTree.SelectedNode.Index == actionTree.SelectedNode.Parent.Nodes.Count - 1) moveDownButton.Enabled = false;
             else moveDownButton.Enabled = true;
 
-            if (actionTree.SelectedNode == actionTree.Nodes[0]) removeButton.Enabled = false;
+            if (stopButton.Enabled || actionTree.SelectedNode == actionTree.Nodes[0]) removeButton.Enabled = false;
             else removeButton.Enabled = true;
 
-            if (action is IntermediaAction) addChildButton.Enabled = true;
+            if (action is IntermediaAction && !stopButton.Enabled) addChildButton.Enabled = true;
             else addChildButton.Enabled = false;
 
             // A non-null Executing event is read as "has a breakpoint", since
@@ -363,8 +364,15 @@ namespace VisualCrawler {
 
         private void DoRun() {
             Action action = (Action)actionTree.Nodes[0].Tag;
+            string message = "Execution Finished!";
             action.Reset();
-            action.Execute(this.workSpace);
+            try {
+                action.Execute(this.workSpace);
+            }
+            catch (Exception ex) {
+                /* a failing action ends the run; Stop's ThreadAbortException goes on past this block */
+                message = "Execution Failed: " + ex.Message;
+            }
             ShowStatus();
             stopButton.Enabled = false;
             runButton.Enabled = true;
@@ -386,13 +394,19 @@ namespace VisualCrawler {
             if (actionTree.SelectedNode.Tag is IntermediaAction) addChildButton.Enabled = true;
             else addChildButton.Enabled = false;
 
-            MessageBox.Show("Execution Finished!");
+            MessageBox.Show(message);
         }
 
         private void stopButton_Click(object sender, EventArgs e) {
             // Abort ends the run thread wherever it is; the buttons disabled in runButton_Click
             // are restored here because DoRun's own restore code never runs after an abort.
-            runThread.Abort();
+            try {
+                runThread.Abort();
+            }
+            catch (ThreadStateException) {
+                /* a thread suspended at a breakpoint takes the abort once it is resumed */
+                runThread.Resume();
+            }
             stopButton.Enabled = false;
             runButton.Enabled = true;
             /* a stop at a breakpoint leaves no thread to resume */

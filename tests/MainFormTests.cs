@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using AldeVia.Web.GWC;
 using NUnit.Framework;
@@ -35,6 +36,20 @@ namespace VisualCrawler.Tests {
                 }
         }
 
+        private delegate bool Condition();
+
+        /* lets the window work until done */
+        private void Wait(Condition done) {
+            while (!done()) {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        private bool Paused() {
+            return (((Thread)Get("runThread")).ThreadState & ThreadState.Suspended) != 0;
+        }
+
         [Test]
         public void WindowListsTheActionTypesWithIconsAndEditsTheTree() {
             this.form = new MainForm();
@@ -57,6 +72,43 @@ namespace VisualCrawler.Tests {
             Assert.AreEqual(3, loop.Times);
             Assert.AreEqual("pages", tree.Nodes[0].Nodes[0].Text);
             Assert.AreEqual("<b>", ((ExtractOnceAction)loop.ChildActions[0]).Boundary.Start);
+            this.form.Close();
+        }
+
+        [Test]
+        public void RunPausesWithTheTreeLockedStopsAndEndsOnAFailingAction() {
+            this.form = new MainForm();
+            this.form.Show();
+            TreeView tree = (TreeView)Get("actionTree");
+            Button remove = (Button)Get("removeButton");
+            AddChild("ClearFieldsAction");
+            /* an empty Url with no page loaded fails */
+            AddChild("NavigationAction");
+            tree.SelectedNode = tree.Nodes[0].Nodes[0];
+            Call("breakpointButton_Click", null);
+
+            Call("runButton_Click", null);
+            Wait(new Condition(this.Paused));
+            tree.SelectedNode = tree.Nodes[0].Nodes[1];
+            Assert.IsFalse(remove.Enabled);
+            Call("stopButton_Click", null);
+            Assert.IsTrue(remove.Enabled);
+            Assert.AreEqual("Run", ((Button)Get("runButton")).Text);
+
+            Call("runButton_Click", null);
+            Wait(new Condition(this.Paused));
+            Call("runButton_Click", null);
+            Thread run = (Thread)Get("runThread");
+            /* the run's thread ends once its message box is closed */
+            Wait(delegate() {
+                foreach (Form box in Application.OpenForms)
+                    if (box != this.form) {
+                        box.Invoke(new MethodInvoker(box.Close));
+                        break;
+                    }
+                return !run.IsAlive;
+            });
+            Assert.IsTrue(remove.Enabled);
             this.form.Close();
         }
     }
