@@ -143,6 +143,9 @@ namespace VisualCrawler {
             if (((Action)actionTree.SelectedNode.Tag).Executing == null) breakpointButton.Text = "Set Breakpoint";
             else breakpointButton.Text = "Remove Breakpoint";
 
+            /* the old boxes are disposed, else their window handles pile up */
+            for (int i = paramNameLayout.Controls.Count - 1; i >= 0; i--) paramNameLayout.Controls[i].Dispose();
+            for (int i = paramValueLayout.Controls.Count - 1; i >= 0; i--) paramValueLayout.Controls[i].Dispose();
             paramNameLayout.Controls.Clear();
             paramValueLayout.Controls.Clear();
             foreach (PropertyInfo pi in action.GetType().GetProperties()) {
@@ -358,6 +361,8 @@ namespace VisualCrawler {
                 // Resume assumes runThread is suspended at a breakpoint; the button is only
                 // re-enabled with the "Resume" text by Action_Executing, so the two must stay
                 // paired.
+                /* Action_Executing turns the button on just before it suspends the thread */
+                while ((runThread.ThreadState & ThreadState.Suspended) == 0) Thread.Sleep(1);
                 runThread.Resume();
             }
         }
@@ -462,9 +467,11 @@ namespace VisualCrawler {
         private void addFieldButton_Click(object sender, EventArgs e) {
             string key = Microsoft.VisualBasic.Interaction.InputBox("Please enter the key:", "Add Field", "");
             // An empty key cancels the add; because the key is set by index, an existing key is
-            // overwritten in Fields, but a second list row is still added.
+            // overwritten in Fields, and its list row is replaced.
             if (key == "") return;
             string value = Microsoft.VisualBasic.Interaction.InputBox("Please enter the value:", "Add Field", "");
+            for (int i = fieldList.Items.Count - 1; i >= 0; i--)
+                if (fieldList.Items[i].Text == key) fieldList.Items.RemoveAt(i);
             fieldList.Items.Add(new ListViewItem(new string[] { key, value }));
             workSpace.Fields[key] = value;
         }
