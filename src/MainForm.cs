@@ -139,8 +139,8 @@ namespace VisualCrawler {
             else addChildButton.Enabled = false;
 
             // A non-null Executing event is read as "has a breakpoint", since
-            // breakpointButton_Click is the only shown place that subscribes.
-            if (((Action)actionTree.SelectedNode.Tag).Executing == null) breakpointButton.Text = "Set Breakpoint";
+            // breakpointButton_Click is the only place that subscribes.
+            if (action.Executing == null) breakpointButton.Text = "Set Breakpoint";
             else breakpointButton.Text = "Remove Breakpoint";
 
             /* the old boxes are disposed, else their window handles pile up */
